@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Accord_.MachineLearning;
+using Accord_.Statistics.Distributions.DensityKernels;
 
 namespace Zaltenex.AccordForClustering
 {
@@ -25,6 +26,22 @@ namespace Zaltenex.AccordForClustering
 		[MethodImpl(MethodImplOptions.NoInlining)]
         public MeanShiftWrapper(int clusteringDims, double bandWidth)
         {
+			meanShift = new MeanShift_(clusteringDims, new GaussianKernel_(clusteringDims), bandWidth);
+			clusters = new List<MeanShiftClusterWrapper>();
+        }
+
+        /// <summary>
+        ///     Trains the mean shift on the points and returns each point's cluster index.
+        /// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+        public int[] Compute(double[][] points)
+        {
+			int[] labels = meanShift.Compute(points);
+			double[][] modes = meanShift.Modes;
+			clusters = new List<MeanShiftClusterWrapper>();
+			for (int i = 0; i < modes.Length; i++)
+				clusters.Add(new MeanShiftClusterWrapper(i, modes[i]));
+			return labels;
         }
 
         /// <summary>
@@ -36,7 +53,7 @@ namespace Zaltenex.AccordForClustering
         public List<MeanShiftClusterWrapper> Clusters
         {
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get { return default(List<MeanShiftClusterWrapper>); }
+			get { return clusters; }
 		}
     }
 
@@ -58,6 +75,8 @@ namespace Zaltenex.AccordForClustering
 		[MethodImpl(MethodImplOptions.NoInlining)]
         public MeanShiftClusterWrapper(int index, double[] mode)
         {
+			this.index = index;
+			this.mode = mode;
         }
 
         /// <summary>
@@ -70,7 +89,7 @@ namespace Zaltenex.AccordForClustering
         public double[] Mode
         {
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get { return default(double[]); }
+			get { return mode; }
         }
     }
 }

@@ -5,6 +5,7 @@ namespace System.IO {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void Close (this Stream stream)
 		{
+			stream.Dispose();
 		}
     }
 }

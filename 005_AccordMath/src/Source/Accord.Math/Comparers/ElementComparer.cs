@@ -35,5 +35,32 @@ namespace Accord_.Math.Comparers
             get { return d; }
             set { d = value; }
         }
+
+        /// <summary>
+        ///   Compares two vectors by their element at <see cref="Index"/>.
+        /// </summary>
+        /// 
+        public int Compare(T[] x, T[] y)
+        {
+            return x[d].CompareTo(y[d]);
+        }
+
+        /// <summary>
+        ///   Determines whether two vectors have equal elements at <see cref="Index"/>.
+        /// </summary>
+        /// 
+        public bool Equals(T[] x, T[] y)
+        {
+            return x[d].Equals(y[d]);
+        }
+
+        /// <summary>
+        ///   Returns the hash code of the vector's element at <see cref="Index"/>.
+        /// </summary>
+        /// 
+        public int GetHashCode(T[] obj)
+        {
+            return obj[d].GetHashCode();
+        }
     }
 }

@@ -10,5 +10,17 @@ namespace Accord_.Math
     public static class Distance
     {
         static readonly byte[] lookup;
+
+        /// <summary>
+        ///   Gets the Square Euclidean distance between two points.
+        /// </summary>
+        /// 
+        public static double SquareEuclidean(double[] x, double[] y)
+        {
+            double sum = 0;
+            for (int i = 0; i < x.Length; i++)
+                sum += (x[i] - y[i]) * (x[i] - y[i]);
+            return sum;
+        }
     }
 }

@@ -30,5 +30,23 @@ namespace Accord_.Statistics.Distributions.DensityKernels
         {
             this.constant = System.Math.Pow(Constants_.Sqrt2PI, dimension);
         }
+
+        /// <summary>
+        ///   Computes the kernel density function at point <paramref name="x"/>.
+        /// </summary>
+        /// 
+        public double Function(double[] x)
+        {
+            return System.Math.Exp(-0.5 * Distance.SquareEuclidean(x, new double[x.Length])) / constant;
+        }
+
+        /// <summary>
+        ///   Computes the derivative of the kernel profile at squared distance <paramref name="x"/>.
+        /// </summary>
+        /// 
+        public double Derivative(double x)
+        {
+            return -0.5 * System.Math.Exp(-0.5 * x) / constant;
+        }
     }
 }
