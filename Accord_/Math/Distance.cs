@@ -9,8 +9,6 @@ namespace Accord_.Math
     /// 
     public static class Distance
     {
-        static readonly byte[] lookup;
-
         /// <summary>
         ///   Gets the Square Euclidean distance between two points.
         /// </summary>
